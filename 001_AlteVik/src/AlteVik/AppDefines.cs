@@ -1,0 +1,70 @@
+namespace AlteVik
+{
+    #region CC.A
+    /// <summary>
+    /// Member names form the caption file names; for example KR reads "KR.cap". AutoDetect is zero,
+    /// so it is the default.
+    /// </summary>
+    public enum AppCountryCodeName
+    {
+        AutoDetect,
+        UN,
+        KR
+    }
+    #endregion
+
+    #region CA.B
+    public enum AppMode
+    {
+        Working,
+        Stop,
+        NoCreateFile,
+        CreatedNewFile,
+        OpendFile
+    }
+    #endregion
+
+    public enum ChartType
+    {
+        FastLine,
+        Line,
+        Area,
+        CurvedLine,
+        CurvedArea,
+    }
+
+    #region DD.A
+    public enum DecimalPointType
+    {
+        /// <summary>
+        /// -1 matches the default that LoadConfigOption passes for DEC_POINT.
+        /// </summary>
+        Auto = -1,
+        None = 0,
+        One,
+        Two,
+        Three
+
+    }
+    #endregion
+
+
+    public enum SummaryType
+    {
+        HIGH,
+        LOW,
+        AVG,
+        DEV,
+        COUNT,
+
+    }
+    /// <summary>
+    /// Values are stored as integers in config.ini, so they must not be renumbered.
+    /// </summary>
+    public enum MeasureType
+    {
+        AllSave = 0,
+        Cycle = 1,
+        Stable = 2
+    }
+}
