@@ -1,5 +1,22 @@
+using System.Drawing;
+
 namespace AlteVik
 {
+    public static class AppDefines
+    {
+        /// <summary>
+        /// Line colours for graphs without LINE_COLOR; LoadConfigGraph takes index 0 to 15.
+        /// </summary>
+        public static Color[] DefaultColor()
+        {
+            return new Color[]
+            {
+                Color.Red, Color.Blue, Color.Green, Color.Orange, Color.Purple, Color.Brown, Color.Magenta, Color.Teal,
+                Color.Navy, Color.Olive, Color.Maroon, Color.DarkCyan, Color.Gold, Color.Gray, Color.DeepPink, Color.Black
+            };
+        }
+    }
+
     #region CC.A
     /// <summary>
     /// Member names form the caption file names; for example KR reads "KR.cap". AutoDetect is zero,

@@ -4,7 +4,7 @@ namespace AlteVik
 {    
     /// <summary>
     /// Measurement options. CheckZero and CycleTime start from Param_Sys_Default, ZeroRange starts
-    /// at 1.0 and Type at Nomal.
+    /// at 1.0 and Type at AllSave.
     /// </summary>
     public class CMeasureInfo
     {
@@ -12,7 +12,7 @@ namespace AlteVik
         /// <summary>
         ///         측정방법
         /// </summary>
-        public MeasureType   Type = MeasureType.Nomal;
+        public MeasureType   Type = MeasureType.AllSave;
 
         /// <summary>
         ///         TareCheck

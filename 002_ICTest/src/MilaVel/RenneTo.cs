@@ -215,6 +215,12 @@ namespace MilaVel
         /// </summary>
         public RenneTo() : base()
         {
+            // Seeds the fields from the base values so drawing, and the font scaling that
+            // InitializeComponent's layout may run, have a font and colour before either property
+            // is set.
+            m_font = base.Font;
+            m_foreColor = base.ForeColor;
+
             this.InitializeComponent();
 
             // Set after InitializeComponent, which turns on font scaling; turning it off keeps the
@@ -224,11 +230,6 @@ namespace MilaVel
             // StandardClick lets the base control raise MouseClick, which is routed to the Click
             // event.
             SetStyle(ControlStyles.StandardClick, true);
-
-            // Seeds the fields from the base values so drawing has a font and colour before either
-            // property is set.
-            m_font = base.Font;
-            m_foreColor = base.ForeColor;
         }
 
         /// <summary>
