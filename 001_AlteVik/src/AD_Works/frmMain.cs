@@ -393,7 +393,8 @@ namespace AD_Works
             using (var b = new SolidBrush(Color.Black))
             {
                 e.Graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
-                e.Graphics.DrawString((e.RowIndex + 1).ToString(), e.InheritedRowStyle.Font, b, e.RowBounds.Location.X + 35, e.RowBounds.Location.Y + 16, sf);
+                // Mono leaves the inherited row font null where Windows gives the grid's font.
+                e.Graphics.DrawString((e.RowIndex + 1).ToString(), e.InheritedRowStyle.Font ?? dgvImage.Font, b, e.RowBounds.Location.X + 35, e.RowBounds.Location.Y + 16, sf);
             }
         }
 

@@ -154,7 +154,9 @@ namespace MilaVel
 
             get
             {
-                return m_strText;
+                // Like every Control's text, never null: Mono's window creation reads it as the
+                // caption and fails on null.
+                return m_strText ?? string.Empty;
             }
         }
         private string m_strText;
