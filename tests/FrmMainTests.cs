@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
@@ -228,5 +230,45 @@ public class FrmMainTests
         settings.Reload();
 
         Assert.Equal(path, Get<TextBox>(Start(), "txtPath").Text);
+    }
+
+    static bool Near(Color a, Color b)
+    {
+        return Math.Abs(a.R - b.R) < 40 && Math.Abs(a.G - b.G) < 40 && Math.Abs(a.B - b.B) < 40;
+    }
+
+    [Fact]
+    public void Save_RendersFramesInTheTempFolderAndPacksThem()
+    {
+        frmMain form = StartWithImages("a.png", "b.png");
+        DataGridView dgv = Get<DataGridView>(form, "dgvImage");
+        dgv.CurrentCell = dgv[1, 1];
+        Call(form, "btnDown_Click", null, EventArgs.Empty);
+        dgv["ColZoom", 0].Value = true;
+        dgv["ColStretch", 2].Value = true;
+        form.SetBackColor(new Setting { imgColor = Color.Blue });
+
+        form.CheckGridView(Environment.CurrentDirectory);
+        List<FileInfo> frames = Get<List<FileInfo>>(form, "_lstRst");
+        List<byte> icl = ICL.ICL.getICL(frames);
+
+        Assert.Equal(new[] { "1_a.jpg", "3_b.jpg" }, frames.Select(f => f.Name));
+        Color[] edge = { Color.Blue, Color.Red };
+        for (int i = 0; i < 2; i++)
+        {
+            Assert.Equal(Get<string>(form, "_saveImagePath"), frames[i].DirectoryName);
+            using (var frame = new Bitmap(frames[i].FullName))
+            {
+                Assert.Equal(ImageFormat.Jpeg, frame.RawFormat);
+                Assert.Equal(new Size(800, 480), frame.Size);
+                Assert.True(Near(edge[i], frame.GetPixel(40, 240)));
+                Assert.True(Near(Color.Red, frame.GetPixel(400, 240)));
+            }
+        }
+        foreach (int slot in new[] { 20, 28 })
+        {
+            int at = icl[slot] << 24 | icl[slot + 1] << 16 | icl[slot + 2] << 8 | icl[slot + 3];
+            Assert.Equal(new byte[] { 0x03, 0x20, 0x01, 0xE0 }, icl.Skip(at).Take(4).ToArray());
+        }
     }
 }

@@ -90,7 +90,7 @@ namespace AD_Works
             Text = "AD-Works - v" + Application.ProductVersion.Substring(0, Application.ProductVersion.LastIndexOf('.'));
 
             string tempFolder = System.IO.Path.GetTempPath();
-            _folderName = tempFolder + "AD-Works\\Image";
+            _folderName = Path.Combine(tempFolder, "AD-Works", "Image");
             // Old temp folders are deleted before the new timestamped one is created, so the
             // current folder is never removed.
             DeleteTempFile();
@@ -406,9 +406,9 @@ namespace AD_Works
         private void btnSave_Click(object sender, EventArgs e)
         {
             string dir = txtPath.Text.ToString();
-            // Output name is "<dir>\<lbl54><name><lblicl>". With the designer texts and the name
-            // "promo" this gives "E:\cn1\advert\54_promo.icl".
-            string file = dir + "\\" + lbl54.Text.ToString() + txtFileName.Text.ToString() + lblicl.Text.ToString();
+            // Output name is "<dir><separator><lbl54><name><lblicl>". With the designer texts and the
+            // name "promo" this gives "E:\cn1\advert\54_promo.icl" on Windows.
+            string file = dir + Path.DirectorySeparatorChar + lbl54.Text.ToString() + txtFileName.Text.ToString() + lblicl.Text.ToString();
             string strNotice = AlteVik.AppFunctions.GetCaption(AlteVik.AppInformation.Language, "MESSAGE", "MSG_FILE_SAVE_FAIL", "해당 파일이 존재합니다.");
             string strPath = AlteVik.AppFunctions.GetCaption(AlteVik.AppInformation.Language, "MESSAGE", "MSG_FILE_PATH_NAME", "경로 또는 파일명을 입력해주세요.");
 
@@ -603,8 +603,8 @@ namespace AD_Works
             try
             {
                 _pictureBox.DrawToBitmap(bmp1, _pictureBox.ClientRectangle);
-                // name begins with a backslash, so the plain join with _saveImagePath still forms
-                // a valid path.
+                // name begins with the directory separator, so the plain join with _saveImagePath
+                // still forms a valid path.
                 bmp1.Save(_saveImagePath + name, System.Drawing.Imaging.ImageFormat.Jpeg);
                 System.IO.FileInfo fi = new System.IO.FileInfo(_saveImagePath + name);
                 _lstRst.Add(fi);
@@ -621,7 +621,7 @@ namespace AD_Works
         /// </summary>
         private void CreateTempFolder()
         {
-            string rootFolder = "\\" + DateTime.Now.ToString("yyyyMMddHHmmss");
+            string rootFolder = Path.DirectorySeparatorChar + DateTime.Now.ToString("yyyyMMddHHmmss");
             DirectoryInfo d = new DirectoryInfo(_folderName);
             _saveImagePath = d + rootFolder;
 
@@ -734,7 +734,7 @@ namespace AD_Works
                 {
                     string file = System.IO.Path.ChangeExtension(dgvImage.Rows[i].Cells[ColImage.Name].Value.ToString(), ".jpg");
                     int count = i + 1;
-                    string fileName = @"\" + count + "_" + file;
+                    string fileName = Path.DirectorySeparatorChar.ToString() + count + "_" + file;
 
                     bool zoom = (bool)dgvImage.Rows[i].Cells[ColZoom.Name].EditedFormattedValue;
                     bool stretch = (bool)dgvImage.Rows[i].Cells[ColStretch.Name].EditedFormattedValue;
