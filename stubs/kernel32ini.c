@@ -13,7 +13,7 @@
 
 typedef struct
 {
-    long line_start, line_end, val_start, val_end;
+    long line_start, line_end, val_start; /* the value runs to line_end */
     long sect_end; /* where a new key goes in the section; -1 when there is no such section */
 } Found;
 
@@ -124,7 +124,6 @@ static int find(const char *t, long len, const char *sect, const char *key, Foun
                 f->line_start = s;
                 f->line_end = b;
                 for (f->val_start = mark - t + 1; f->val_start < b && is_space(t[f->val_start]); f->val_start++);
-                f->val_end = b;
                 return 1;
             }
         }
@@ -144,7 +143,7 @@ int GetPrivateProfileStringW(const uint16_t *sect, const uint16_t *key, const ui
     int n;
     if (t && find(t, len, s, k, &f))
     {
-        t[f.val_end] = 0;
+        t[f.line_end] = 0;
         value = t + f.val_start;
     }
     n = from_utf8(value, buf, size);
@@ -159,14 +158,16 @@ long WritePrivateProfileString(const char *sect, const char *key, const char *va
     char *t = load(file, &len);
     const char *nl;
     FILE *fp;
+    int found;
     if (!t) t = calloc(1, 1);
-    if (find(t, len, sect, key, &f)) { from = f.line_start; to = f.line_end; }
+    found = find(t, len, sect, key, &f);
+    if (found) { from = f.line_start; to = f.line_end; }
     else { from = to = f.sect_end >= 0 ? f.sect_end : len; }
     nl = from > 0 && t[from - 1] != '\n' ? "\n" : "";
     fp = fopen(file, "wb");
     if (!fp) { free(t); return 0; }
     fwrite(t, 1, from, fp);
-    if (from != to) fprintf(fp, "%s=%s", key, val);
+    if (found) fprintf(fp, "%s=%s", key, val);
     else if (f.sect_end >= 0) fprintf(fp, "%s%s=%s\n", nl, key, val);
     else fprintf(fp, "%s[%s]\n%s=%s\n", nl, sect, key, val);
     fwrite(t + to, 1, len - to, fp);
