@@ -54,6 +54,18 @@ public class FrmMainTests
         Call(form, "dataGridView1_DragDrop", Get<DataGridView>(form, "dgvImage"), e);
     }
 
+    /// <summary>
+    /// Clicks a row of the shown grid as the mouse does, through the grid's own OnMouseDown and
+    /// OnMouseUp at the row's cell.
+    /// </summary>
+    static void ClickRow(DataGridView dgv, int row)
+    {
+        Rectangle cell = dgv.GetCellDisplayRectangle(1, row, false);
+        var e = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
+        foreach (string name in new[] { "OnMouseDown", "OnMouseUp" })
+            typeof(DataGridView).GetMethod(name, Any).Invoke(dgv, new object[] { e });
+    }
+
     static frmMain StartWithImages(params string[] names)
     {
         frmMain form = Start();
@@ -129,21 +141,23 @@ public class FrmMainTests
     [Fact]
     public void Preview_ShowsSelectedRowInItsSizeMode()
     {
-        frmMain form = StartWithImages("a.png");
+        frmMain form = StartWithImages("a.png", "b.png");
         DataGridView dgv = Get<DataGridView>(form, "dgvImage");
         PictureBox preview = Get<PictureBox>(form, "pictureBoxImage");
+        form.Show();
+        ClickRow(dgv, 0);
 
-        dgv["ColZoom", 0].Value = true;
-        dgv.CurrentCell = dgv[1, 0];
-        Call(form, "dgvImage_RowEnter", dgv, new DataGridViewCellEventArgs(1, 0));
-        Assert.Equal("a.png", Get<Label>(form, "lblImageName").Text);
+        dgv["ColZoom", 1].Value = true;
+        ClickRow(dgv, 1);
+        Assert.Equal("b.png", Get<Label>(form, "lblImageName").Text);
         Assert.Equal(PictureBoxSizeMode.Zoom, preview.SizeMode);
 
-        dgv["ColStretch", 0].Value = true;
-        Call(form, "dataGridView1_CellContentClick", dgv, new DataGridViewCellEventArgs(dgv.Columns["ColStretch"].Index, 0));
-        Assert.False((bool)dgv["ColZoom", 0].Value);
+        dgv["ColStretch", 1].Value = true;
+        Call(form, "dataGridView1_CellContentClick", dgv, new DataGridViewCellEventArgs(dgv.Columns["ColStretch"].Index, 1));
+        Assert.False((bool)dgv["ColZoom", 1].Value);
         Assert.Equal(PictureBoxSizeMode.StretchImage, preview.SizeMode);
         Assert.NotNull(preview.Image);
+        form.Close();
     }
 
     [Fact]
@@ -171,8 +185,9 @@ public class FrmMainTests
         frmMain form = StartWithImages("a.png", "b.png", "c.png");
         DataGridView dgv = Get<DataGridView>(form, "dgvImage");
 
-        dgv.CurrentCell = dgv[1, 1];
-        Call(form, "dgvImage_RowEnter", dgv, new DataGridViewCellEventArgs(1, 1));
+        form.Show();
+        ClickRow(dgv, 0);
+        ClickRow(dgv, 1);
         Call(form, "dgvImage_KeyDown", dgv, new KeyEventArgs(Keys.Delete));
         Assert.Equal("a.png", Name(dgv, 0));
         Assert.Null(Name(dgv, 1));
@@ -182,6 +197,7 @@ public class FrmMainTests
         Assert.Null(Name(dgv, 0));
         Assert.Null(Name(dgv, 2));
         Assert.False(Get<MilaVel.RenneTo>(form, "btnSave").Enabled);
+        form.Close();
     }
 
     [Fact]

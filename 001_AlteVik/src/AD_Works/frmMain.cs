@@ -536,8 +536,8 @@ namespace AD_Works
         {
             try
             {
-                DataGridViewRow selectedRow = dgvImage.SelectedRows[0];
-                _selectRowIndex = dgvImage.SelectedRows[0].Index;
+                DataGridViewRow selectedRow = dgvImage.Rows[e.RowIndex];
+                _selectRowIndex = e.RowIndex;
                 bool zoom = (bool)dgvImage.Rows[_selectRowIndex].Cells[ColZoom.Name].EditedFormattedValue;
                 bool stretch = (bool)dgvImage.Rows[_selectRowIndex].Cells[ColStretch.Name].EditedFormattedValue;
                 // An empty row throws here and the catch leaves the preview unchanged.
@@ -826,8 +826,8 @@ namespace AD_Works
         {
             try
             {
-                DataGridViewRow selectedRow = dgvImage.SelectedRows[0];
-                int selectedRowIndex = dgvImage.SelectedRows[0].Index;
+                DataGridViewRow selectedRow = dgvImage.Rows[_selectRowIndex];
+                int selectedRowIndex = _selectRowIndex;
                 bool zoom = (bool)dgvImage.Rows[selectedRowIndex].Cells[ColZoom.Name].EditedFormattedValue;
                 bool stretch = (bool)dgvImage.Rows[selectedRowIndex].Cells[ColStretch.Name].EditedFormattedValue;
 
