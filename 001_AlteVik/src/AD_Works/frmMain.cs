@@ -419,9 +419,10 @@ namespace AD_Works
             }
 
             DirectoryInfo di = new DirectoryInfo(dir);
-            // The first path segment is the drive ("E:" for "E:\cn1\advert"). When it is missing,
-            // the message asks for the USB stick rather than the folder.
-            DirectoryInfo dLeft = new DirectoryInfo(dir.Split('\\')[0]);
+            // The path's root is the drive ("E:\" for "E:\cn1\advert", "/" on Linux); a path that
+            // is not absolute checks its first segment instead. When that is missing, the message
+            // asks for the USB stick; a missing folder under it is created below.
+            DirectoryInfo dLeft = new DirectoryInfo(Path.IsPathRooted(dir) ? Path.GetPathRoot(dir) : dir.Split(Path.DirectorySeparatorChar)[0]);
 
             if (!dLeft.Exists)// USB 연결 폴더 체크
             {
