@@ -24,6 +24,11 @@ public class AppInitializeTests
         TempDir.Enter("config.ini", "[APP]\nLANGUAGE=XX\n[Image_BackColor]\nBack_Color=0,0,0\n");
         AppInitialize.LoadAppConfiguration();
         Assert.Equal(AppCountryCodeName.AutoDetect, AppInformation.Language);
+
+        TempDir.Enter("config.ini", "[APP]\nLANGUAGE=UN\n");
+        Assert.True(AppInitialize.LoadAppConfiguration());
+        Assert.Equal(Color.FromArgb(255, 255, 255), AppInformation.PictureBoxInfo.ImageBackColor);
+        new System.IO.Ports.SerialPort().StopBits = new CPortInfo().StopBits;
     }
 
     [Fact]

@@ -103,6 +103,10 @@ public class FrmMainTests
         Assert.Equal(new Size(32, 32), ((Image)dgv["ColIcon", 0].Value).Size);
         Assert.Null(Name(dgv, 2));
         Assert.True(Get<MilaVel.RenneTo>(form, "btnSave").Enabled);
+
+        File.WriteAllText("notes.png", "text");
+        Drop(form, new DataObject(DataFormats.FileDrop, new[] { Path.GetFullPath("notes.png"), Image("c.png", 8, 8) }), DragDropEffects.Copy);
+        Assert.Equal("c.png", Name(dgv, 2));
     }
 
     [Fact]
@@ -177,6 +181,11 @@ public class FrmMainTests
 
         Call(form, "dataGridView1_ColumnHeaderMouseClick", dgv, click);
         Assert.False((bool)dgv["ColZoom", 0].Value);
+
+        dgv["ColZoom", 0].Value = true;
+        Call(form, "dataGridView1_ColumnHeaderMouseClick", dgv, new DataGridViewCellMouseEventArgs(dgv.Columns["ColImage"].Index, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+        Assert.True((bool)dgv["ColZoom", 0].Value);
+        Assert.False((bool)dgv["ColStretch", 0].Value);
     }
 
     [Fact]
@@ -269,6 +278,8 @@ public class FrmMainTests
         List<byte> icl = ICL.ICL.getICL(frames);
 
         Assert.Equal(new[] { "1_a.jpg", "3_b.jpg" }, frames.Select(f => f.Name));
+        form.CheckGridView(Environment.CurrentDirectory);
+        Assert.Equal(2, frames.Count);
         Color[] edge = { Color.Blue, Color.Red };
         for (int i = 0; i < 2; i++)
         {

@@ -212,14 +212,24 @@ namespace AD_Works
                         System.IO.FileInfo fileInfo = new System.IO.FileInfo(path[i]);
                         _imageFile = path[i];
                         _path = Path.GetDirectoryName(path[i]);
-                        Image img = Image.FromFile(_imageFile);
+                        // A file that is not an image is skipped.
+                        Image img;
+                        try
+                        {
+                            img = Image.FromFile(_imageFile);
+                        }
+                        catch (Exception)
+                        {
+                            continue;
+                        }
                         _thumbnamil = img.GetThumbnailImage(32, 32, null, IntPtr.Zero);
                         int width = img.Width;
                         int height = img.Height;
+                        img.Dispose();
                         _imgSize = width.ToString() + " x " + height.ToString();
-                        // _index reaches 9 once the grid's nine rows are filled in order; later
-                        // files in the same drop are dropped after one warning.
-                        if (_index == 9)
+                        // Once all nine rows hold a file, later files in the same drop are
+                        // dropped after one warning.
+                        if (dgvImage.Rows.Cast<DataGridViewRow>().All(r => r.Cells[ColImage.Name].Value != null))
                         {
                             MessageBox.Show(strNotice, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             break;
@@ -331,12 +341,21 @@ namespace AD_Works
                             _imageFile = ofd.FileNames[i];
                             _path = Path.GetDirectoryName(ofd.FileName);
                             System.IO.FileInfo fileInfo = new System.IO.FileInfo(ofd.FileNames[i]);
-                            Image img = Image.FromFile(_imageFile);
+                            Image img;
+                            try
+                            {
+                                img = Image.FromFile(_imageFile);
+                            }
+                            catch (Exception)
+                            {
+                                continue;
+                            }
                             _thumbnamil = img.GetThumbnailImage(32, 32, null, IntPtr.Zero);
                             int width = img.Width;
                             int height = img.Height;
+                            img.Dispose();
                             _imgSize = width.ToString() + " x " + height.ToString();
-                            if (_index == 9)
+                            if (dgvImage.Rows.Cast<DataGridViewRow>().All(r => r.Cells[ColImage.Name].Value != null))
                             {
                                 MessageBox.Show(strNotice, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                 break;
@@ -549,11 +568,13 @@ namespace AD_Works
 
                 if (zoom == stretch)
                 {
+                    if (pictureBoxImage.Image != null) pictureBoxImage.Image.Dispose();
                     pictureBoxImage.Image = imgFile;
                     pictureBoxImage.SizeMode = PictureBoxSizeMode.CenterImage;
                 }
                 else
                 {
+                    imgFile.Dispose();
                     CheckCell();
                 }
             }
@@ -729,6 +750,8 @@ namespace AD_Works
 
         public void CheckGridView(string dir)
         {
+            // Frames from an earlier save that was refused are not packed again.
+            _lstRst.Clear();
             for (int i = 0; i < dgvImage.Rows.Count; i++)
             {
                 if (dgvImage.Rows[i].Cells[ColImage.Name].Value != null)
@@ -791,6 +814,7 @@ namespace AD_Works
 
                 if (e.ColumnIndex == ColZoom.Index)
                 {
+                    if (pictureBoxImage.Image != null) pictureBoxImage.Image.Dispose();
                     if (Convert.ToBoolean(dgvImage.Rows[e.RowIndex].Cells[e.ColumnIndex].Value) == true)
                     {
                         dgvImage.Rows[e.RowIndex].Cells[ColStretch.Index].Value = false;
@@ -805,6 +829,7 @@ namespace AD_Works
                 }
                 else if (e.ColumnIndex == ColStretch.Index)
                 {
+                    if (pictureBoxImage.Image != null) pictureBoxImage.Image.Dispose();
                     if (Convert.ToBoolean(dgvImage.Rows[e.RowIndex].Cells[e.ColumnIndex].Value) == true)
                     {
                         dgvImage.Rows[e.RowIndex].Cells[ColZoom.Index].Value = false;
@@ -816,6 +841,10 @@ namespace AD_Works
                         pictureBoxImage.Image = img;
                         pictureBoxImage.SizeMode = PictureBoxSizeMode.CenterImage;
                     }
+                }
+                else
+                {
+                    img.Dispose();
                 }
             }
             catch (Exception)
@@ -833,6 +862,7 @@ namespace AD_Works
                 bool stretch = (bool)dgvImage.Rows[selectedRowIndex].Cells[ColStretch.Name].EditedFormattedValue;
 
                 Image img = Image.FromFile(dgvImage.Rows[selectedRowIndex].Cells[ColImageNameVisible.Name].Value.ToString());
+                if (pictureBoxImage.Image != null) pictureBoxImage.Image.Dispose();
 
                 if (zoom == true && stretch == false)
                 {
@@ -876,7 +906,7 @@ namespace AD_Works
 
             if (!txtFileName.Text.Equals(repl))
             {
-                txtFileName.Text = txtFileName.Text.ToString().Substring(0, txtFileName.Text.Length - 1);
+                txtFileName.Text = repl;
                 txtFileName.SelectionStart = txtFileName.Text.Length;
                 txtFileName.ScrollToCaret();
             }
@@ -932,10 +962,14 @@ namespace AD_Works
                 col1 = ColZoom.Name;
                 col2 = ColStretch.Name;
             }
-            else
+            else if (e.ColumnIndex == ColStretch.Index)
             {
                 col1 = ColStretch.Name;
                 col2 = ColZoom.Name;
+            }
+            else
+            {
+                return;
             }
 
             for (int i = 0; i < dgvImage.Rows.Count; i++)

@@ -89,7 +89,8 @@ namespace AlteVik
 
         public static void LoadImageBackColor()
         {
-            string strIniIntBackColor = string.Empty;
+            // A missing key gives white.
+            string strIniIntBackColor = "255,255,255";
             string[] strBackColor2;
 
             // The value must be "R,G,B" with three integers from 0 to 255. Fewer parts make the

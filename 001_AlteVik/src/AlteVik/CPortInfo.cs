@@ -21,7 +21,7 @@ namespace AlteVik
         /// <summary>
         ///         StopBit
         /// </summary>
-        public System.IO.Ports.StopBits StopBits = System.IO.Ports.StopBits.None;
+        public System.IO.Ports.StopBits StopBits = System.IO.Ports.StopBits.One;
 
         /// <summary>
         ///         Party
