@@ -51,6 +51,13 @@ public class ICLTests
         }
         Assert.Equal(icl.Count - 8, Big(icl, 8, 4));
         Assert.Equal(ICL.ICL.CRC16(icl.Skip(8).ToArray()), icl.Skip(6).Take(2).ToArray());
+
+        // An 8×8 grayscale JPEG: its scan header (FF DA at 151) is 8 bytes long, not 12.
+        byte[] gray = Convert.FromBase64String("/9j/4AAQSkZJRgABAQAAAQABAAD//gADeP/bAEMAAwICAwICAwMDAwQDAwQFCAUFBAQFCgcHBggMCgwMCwoLCw0OEhANDhEOCwsQFhARExQVFRUMDxcYFhQYEhQVFP/AAAsIAAgACAEBEQD/xAAUAAEAAAAAAAAAAAAAAAAAAAAC/8QAFBABAAAAAAAAAAAAAAAAAAAAAP/aAAgBAQAAPwAP/9k=");
+        File.WriteAllBytes(Path.Combine(dir, "1_g.jpg"), gray);
+        icl = ICL.ICL.getICL(new List<FileInfo> { new FileInfo(Path.Combine(dir, "1_g.jpg")) });
+        int at1 = Big(icl, 20, 4), scan = 151 + 2 + 8;
+        Assert.Equal(gray.Skip(scan), icl.Skip(at1 + 10 + Big(icl, at1 + 4, 2)).Take(gray.Length - scan));
     }
 
     [Fact]

@@ -54,6 +54,7 @@ namespace ICL
                 
                 int width = img.Width;
                 int height = img.Height;
+                img.Dispose();
                 
                 byte[] file = File.ReadAllBytes(fileInfo.FullName);
                 byte[] JPEG_Keyword = new byte[] { 0xff, 0xda };
@@ -76,12 +77,12 @@ namespace ICL
                         {
                             int addNum = 4 - temp;
                             headOffset += addNum;
-                            // The segment's length byte is raised by the padding so the scan data
-                            // still follows it.
+                            // The segment's length byte is raised by the padding, which goes at the
+                            // segment's end so the scan data still follows it.
                             imgDataList[j + 3] = (byte)(imgDataList[j + 3] + addNum);
                             for (int n = 0; n < addNum; n++)
                             {
-                                imgDataList.Insert(j + 14, 0xff);
+                                imgDataList.Insert(j + 2 + file[j + 3], 0xff);
                             }
                         }
                         
@@ -109,6 +110,8 @@ namespace ICL
                 }
                 
                 int number = getNumber(fileInfo.Name);
+                // A number of 65535 or more has no slot, and its image is left out.
+                if (number < 0) continue;
                 // Store this image's start position big-endian in slot 16 + number * 4, so picture
                 // 2 writes bytes 24 to 27.
                 DGUS_res[16 + (number) * 4] = (byte)((DGUS_res.Count >> 24) & 0xFF);
