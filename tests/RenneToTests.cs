@@ -12,6 +12,13 @@ public class RenneToTests
         public void Up() { OnMouseUp(new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0)); }
         public void Press() { OnMouseClick(new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0)); }
         public Color Shown { get { return ((Bitmap)BackgroundImage).GetPixel(0, 0); } }
+        public int TextTop()
+        {
+            var bmp = (Bitmap)BackgroundImage;
+            for (int y = 0; ; y++)
+                for (int x = 0; x < bmp.Width; x++)
+                    if (bmp.GetPixel(x, y) != bmp.GetPixel(0, 0)) return y;
+        }
     }
 
     static Bitmap Solid(Color c)
@@ -44,5 +51,11 @@ public class RenneToTests
         button.Press();
         Assert.Equal(Color.Blue.ToArgb(), button.Shown.ToArgb());
         Assert.Equal(1, clicks);
+
+        button.Enabled = true;
+        int top = button.TextTop();
+        button.Padding = new Padding(0, 4, 8, 0);
+        button.Text = "OK";
+        Assert.Equal(top + 4, button.TextTop());
     }
 }

@@ -346,13 +346,13 @@ namespace MilaVel
                 stringFormat.Alignment = StringAlignment.Center;
                 graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
 
-                // The text is centred in this rectangle, which is inset from the left by the
-                // padding.
-                Rectangle textRect = new Rectangle(m_isPadding.Left, m_isPadding.Right, Width - m_isPadding.Left, Height);
+                // The text is centred in this rectangle, which is moved right and down by the left
+                // and top padding.
+                Rectangle textRect = new Rectangle(m_isPadding.Left, m_isPadding.Top, Width - m_isPadding.Left, Height);
 
                 if (m_blPush)
                 {
-                    textRect = new Rectangle(m_isPadding.Left + 1, m_isPadding.Right + 1, Width - m_isPadding.Left, Height);
+                    textRect = new Rectangle(m_isPadding.Left + 1, m_isPadding.Top + 1, Width - m_isPadding.Left, Height);
                     m_blPush = false;
                 }
 
@@ -360,15 +360,21 @@ namespace MilaVel
                 // looks faded.
                 Color drawColor = m_isEnabled ? m_foreColor : Color.FromArgb(100, m_foreColor.R, m_foreColor.G, m_foreColor.B);
 
-                graphics.DrawString(m_strText,
-                    m_font,
-                    new SolidBrush(drawColor),
-                    textRect,
-                    stringFormat);
+                using (SolidBrush brush = new SolidBrush(drawColor))
+                {
+                    graphics.DrawString(m_strText,
+                        m_font,
+                        brush,
+                        textRect,
+                        stringFormat);
+                }
+                stringFormat.Dispose();
 
                 // The result is shown as the background image; the paint handler draws nothing
-                // itself.
+                // itself. The bitmap it replaces is released.
+                Image oldBitmap = BackgroundImage;
                 BackgroundImage = backBitmap;
+                if (oldBitmap != null) oldBitmap.Dispose();
 
                 graphics.Dispose();
 
