@@ -30,7 +30,7 @@ namespace AD_Works
         private int _selectRowIndex;
         private Color _imgBackColor;
         private Rectangle _dragBoxFromMouseDown;
-        private Image _thumbnamil;
+        private Image _thumbnail;
 
         private string _folderName;
 
@@ -120,7 +120,7 @@ namespace AD_Works
             }
         }
 
-        private void InitDataGrideView()
+        private void ClearDataGridView()
         {
             _index = 0;
 
@@ -209,7 +209,6 @@ namespace AD_Works
                     for (int i = 0; i < path.Length; i++)
                     {
                         _file = System.IO.Path.GetFileName(path[i]);
-                        System.IO.FileInfo fileInfo = new System.IO.FileInfo(path[i]);
                         _imageFile = path[i];
                         _path = Path.GetDirectoryName(path[i]);
                         // A file that is not an image is skipped.
@@ -222,7 +221,7 @@ namespace AD_Works
                         {
                             continue;
                         }
-                        _thumbnamil = img.GetThumbnailImage(32, 32, null, IntPtr.Zero);
+                        _thumbnail = img.GetThumbnailImage(32, 32, null, IntPtr.Zero);
                         int width = img.Width;
                         int height = img.Height;
                         img.Dispose();
@@ -340,7 +339,6 @@ namespace AD_Works
                             _file = System.IO.Path.GetFileName(ofd.FileNames[i]);
                             _imageFile = ofd.FileNames[i];
                             _path = Path.GetDirectoryName(ofd.FileName);
-                            System.IO.FileInfo fileInfo = new System.IO.FileInfo(ofd.FileNames[i]);
                             Image img;
                             try
                             {
@@ -350,7 +348,7 @@ namespace AD_Works
                             {
                                 continue;
                             }
-                            _thumbnamil = img.GetThumbnailImage(32, 32, null, IntPtr.Zero);
+                            _thumbnail = img.GetThumbnailImage(32, 32, null, IntPtr.Zero);
                             int width = img.Width;
                             int height = img.Height;
                             img.Dispose();
@@ -379,7 +377,7 @@ namespace AD_Works
             {
                 if (dgvImage[ColImage.Name, _index].Value == null)
                 {
-                    dgvImage.Rows[_index].Cells[ColIcon.Name].Value = _thumbnamil;
+                    dgvImage.Rows[_index].Cells[ColIcon.Name].Value = _thumbnail;
                     dgvImage.Rows[_index].Cells[ColImage.Name].Value = _file;
                     dgvImage.Rows[_index].Cells[ColSize.Name].Value = _imgSize;
                     dgvImage.Rows[_index].Cells[ColImageNameVisible.Name].Value = _imageFile;
@@ -391,7 +389,7 @@ namespace AD_Works
                     {
                         if (dgvImage[ColImage.Name, i].Value == null)
                         {
-                            dgvImage.Rows[i].Cells[ColIcon.Name].Value = _thumbnamil;
+                            dgvImage.Rows[i].Cells[ColIcon.Name].Value = _thumbnail;
                             dgvImage.Rows[i].Cells[ColImage.Name].Value = _file;
                             dgvImage.Rows[i].Cells[ColSize.Name].Value = _imgSize;
                             dgvImage.Rows[i].Cells[ColImageNameVisible.Name].Value = _imageFile;
@@ -419,15 +417,15 @@ namespace AD_Works
 
         private void btnDel_Click(object sender, EventArgs e)
         {
-            InitDataGrideView();
+            ClearDataGridView();
         }
 
         private void btnSave_Click(object sender, EventArgs e)
         {
-            string dir = txtPath.Text.ToString();
+            string dir = txtPath.Text;
             // Output name is "<dir><separator><lbl54><name><lblicl>". With the designer texts and the
             // name "promo" this gives "E:\cn1\advert\54_promo.icl" on Windows.
-            string file = dir + Path.DirectorySeparatorChar + lbl54.Text.ToString() + txtFileName.Text.ToString() + lblicl.Text.ToString();
+            string file = dir + Path.DirectorySeparatorChar + lbl54.Text + txtFileName.Text + lblicl.Text;
             string strNotice = AlteVik.AppFunctions.GetCaption(AlteVik.AppInformation.Language, "MESSAGE", "MSG_FILE_SAVE_FAIL", "해당 파일이 존재합니다.");
             string strPath = AlteVik.AppFunctions.GetCaption(AlteVik.AppInformation.Language, "MESSAGE", "MSG_FILE_PATH_NAME", "경로 또는 파일명을 입력해주세요.");
 
@@ -441,9 +439,9 @@ namespace AD_Works
             // The path's root is the drive ("E:\" for "E:\cn1\advert", "/" on Linux); a path that
             // is not absolute checks its first segment instead. When that is missing, the message
             // asks for the USB stick; a missing folder under it is created below.
-            DirectoryInfo dLeft = new DirectoryInfo(Path.IsPathRooted(dir) ? Path.GetPathRoot(dir) : dir.Split(Path.DirectorySeparatorChar)[0]);
+            DirectoryInfo dRoot = new DirectoryInfo(Path.IsPathRooted(dir) ? Path.GetPathRoot(dir) : dir.Split(Path.DirectorySeparatorChar)[0]);
 
-            if (!dLeft.Exists)// USB 연결 폴더 체크
+            if (!dRoot.Exists)// USB 연결 폴더 체크
             {
                 MessageBox.Show(AlteVik.AppFunctions.GetCaption(AlteVik.AppInformation.Language, "MESSAGE", "MSG_DIR_PATH", "해당 경로가 존재하지 않습니다.\r\nUSB 및 경로를 다시 확인해주세요."), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
@@ -498,7 +496,7 @@ namespace AD_Works
             _icl = ICL.ICL.getICL(_lstRst);
             if (_icl.Count <= filesizeLimit)
             {
-                using (System.IO.FileStream fs = new System.IO.FileStream(@file, System.IO.FileMode.Create, System.IO.FileAccess.Write))
+                using (System.IO.FileStream fs = new System.IO.FileStream(file, System.IO.FileMode.Create, System.IO.FileAccess.Write))
                 {
                     fs.Write(_icl.ToArray(), 0, _icl.Count);
                 }
@@ -506,7 +504,7 @@ namespace AD_Works
                 if (MessageBox.Show(strSuccess, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information) == DialogResult.OK)
                 {
                     if (MessageBox.Show(strClear, Application.ProductName, MessageBoxButtons.OKCancel, MessageBoxIcon.Information) == DialogResult.OK)
-                        InitDataGrideView();
+                        ClearDataGridView();
                     else
                     {
                         _icl.Clear();
@@ -621,19 +619,19 @@ namespace AD_Works
 
             // The bitmap uses ClientSize, so a border on _pictureBox would shrink the frame below
             // 800×480.
-            Bitmap bmp1 = new Bitmap(_pictureBox.ClientSize.Width, _pictureBox.ClientSize.Height);
+            Bitmap bmp = new Bitmap(_pictureBox.ClientSize.Width, _pictureBox.ClientSize.Height);
             try
             {
-                _pictureBox.DrawToBitmap(bmp1, _pictureBox.ClientRectangle);
+                _pictureBox.DrawToBitmap(bmp, _pictureBox.ClientRectangle);
                 // name begins with the directory separator, so the plain join with _saveImagePath
                 // still forms a valid path.
-                bmp1.Save(_saveImagePath + name, System.Drawing.Imaging.ImageFormat.Jpeg);
+                bmp.Save(_saveImagePath + name, System.Drawing.Imaging.ImageFormat.Jpeg);
                 System.IO.FileInfo fi = new System.IO.FileInfo(_saveImagePath + name);
                 _lstRst.Add(fi);
             }
             finally
             {
-                if (bmp1 != null) bmp1.Dispose();
+                if (bmp != null) bmp.Dispose();
             }
         }
 
@@ -703,8 +701,6 @@ namespace AD_Works
             {
                 DriveInfo[] dvInfo = DriveInfo.GetDrives();
                 int cnt = 0;
-
-                var totalCnt = dvInfo.Count();
 
                 foreach (DriveInfo d in dvInfo)
                 {
@@ -790,7 +786,7 @@ namespace AD_Works
             }
         }
 
-        #region cell double click
+        #region cell click
 
         private void dataGridView1_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
@@ -856,12 +852,10 @@ namespace AD_Works
         {
             try
             {
-                DataGridViewRow selectedRow = dgvImage.Rows[_selectRowIndex];
-                int selectedRowIndex = _selectRowIndex;
-                bool zoom = (bool)dgvImage.Rows[selectedRowIndex].Cells[ColZoom.Name].EditedFormattedValue;
-                bool stretch = (bool)dgvImage.Rows[selectedRowIndex].Cells[ColStretch.Name].EditedFormattedValue;
+                bool zoom = (bool)dgvImage.Rows[_selectRowIndex].Cells[ColZoom.Name].EditedFormattedValue;
+                bool stretch = (bool)dgvImage.Rows[_selectRowIndex].Cells[ColStretch.Name].EditedFormattedValue;
 
-                Image img = Image.FromFile(dgvImage.Rows[selectedRowIndex].Cells[ColImageNameVisible.Name].Value.ToString());
+                Image img = Image.FromFile(dgvImage.Rows[_selectRowIndex].Cells[ColImageNameVisible.Name].Value.ToString());
                 if (pictureBoxImage.Image != null) pictureBoxImage.Image.Dispose();
 
                 if (zoom == true && stretch == false)
@@ -885,7 +879,7 @@ namespace AD_Works
             }
         }
 
-        #endregion cell double click
+        #endregion cell click
 
         private void LoadCaption()
         {
