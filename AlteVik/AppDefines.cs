@@ -17,7 +17,6 @@ namespace AlteVik
         }
     }
 
-    #region CC.A
     /// <summary>
     /// Member names form the caption file names; for example KR reads "KR.cap". AutoDetect is zero,
     /// so it is the default.
@@ -28,9 +27,7 @@ namespace AlteVik
         UN,
         KR
     }
-    #endregion
 
-    #region CA.B
     public enum AppMode
     {
         Working,
@@ -39,7 +36,6 @@ namespace AlteVik
         CreatedNewFile,
         OpendFile
     }
-    #endregion
 
     public enum ChartType
     {
@@ -50,7 +46,6 @@ namespace AlteVik
         CurvedArea,
     }
 
-    #region DD.A
     public enum DecimalPointType
     {
         /// <summary>
@@ -63,7 +58,6 @@ namespace AlteVik
         Three
 
     }
-    #endregion
 
 
     public enum SummaryType

@@ -17,7 +17,6 @@ namespace AlteVik
         {
             string strFileName = string.Empty;
             string strFilePath = string.Empty;
-            string strTempCaption = string.Empty;
             string strResult = string.Empty;
 
             // AutoDetect is resolved from the current culture before the file name is built.
@@ -40,7 +39,6 @@ namespace AlteVik
         {
             string strFileName = string.Empty;
             string strFilePath = string.Empty;
-            string strTempCaption = string.Empty;
             string strResult = string.Empty;
 
             if (enumCountry == AppCountryCodeName.AutoDetect)

@@ -68,11 +68,11 @@ namespace AlteVik
                 return false;
             }
 
-            //CC.C : 국가코드 
-            //CC.I : 플랫폼 번역
+            // 국가코드
+            // 플랫폼 번역
             LoadLanguageSetting();
 
-            //IC.I : 프로그램 시작 배경
+            // 프로그램 시작 배경
             LoadImageBackColor();
 
             return true;
@@ -80,8 +80,6 @@ namespace AlteVik
 
         public static void LoadLanguageSetting()
         {
-            string strLanguage = string.Empty;
-
             // An unknown or empty LANGUAGE value falls back to AutoDetect.
             AppInformation.Language = WinAPI.GetInIStrValue(DF_INI_SESSION_APP, DF_INI_KEY_LANGUAGE
                                                             , string.Empty, AppPath.AppConfigFilePath).ToEnum(AppCountryCodeName.AutoDetect);
@@ -90,17 +88,17 @@ namespace AlteVik
         public static void LoadImageBackColor()
         {
             // A missing key gives white.
-            string strIniIntBackColor = "255,255,255";
-            string[] strBackColor2;
+            string strIniBackColor = "255,255,255";
+            string[] strBackColor;
 
             // The value must be "R,G,B" with three integers from 0 to 255. Fewer parts make the
             // index throw, and out-of-range numbers make FromArgb throw.
-            strIniIntBackColor = WinAPI.GetInIStrValue(DF_INI_SESSION_PICTUREBOX, DF_INI_KEY_PIC_BK_COLOR
-                                                       , strIniIntBackColor, AppPath.AppConfigFilePath);
+            strIniBackColor = WinAPI.GetInIStrValue(DF_INI_SESSION_PICTUREBOX, DF_INI_KEY_PIC_BK_COLOR
+                                                    , strIniBackColor, AppPath.AppConfigFilePath);
             AppInformation.PictureBoxInfo = new CPictureBoxInfo();
 
-            strBackColor2 = strIniIntBackColor.Split(',');
-            AppInformation.PictureBoxInfo.ImageBackColor = System.Drawing.Color.FromArgb((int.Parse(strBackColor2[0])), int.Parse(strBackColor2[1]), int.Parse(strBackColor2[2]));
+            strBackColor = strIniBackColor.Split(',');
+            AppInformation.PictureBoxInfo.ImageBackColor = System.Drawing.Color.FromArgb(int.Parse(strBackColor[0]), int.Parse(strBackColor[1]), int.Parse(strBackColor[2]));
         }
 
         public static void LoadConfigGraph()
@@ -173,18 +171,15 @@ namespace AlteVik
             double.TryParse(tempString, out dRange );
             AppInformation.MeasureInfo.ZeroRange = dRange;
 
-            // Default 1000 applies only when the key is absent.
-            tempInt = WinAPI.GetInIIntValue(DF_INI_SESSION_MEASURE, DF_INI_KEY_MEASURE_CYCLE_TIME, 1000, AppPath.AppConfigFilePath);
+            // The default applies only when the key is absent.
+            tempInt = WinAPI.GetInIIntValue(DF_INI_SESSION_MEASURE, DF_INI_KEY_MEASURE_CYCLE_TIME, CASGlobalDefault.Param_Sys_Default.MEASURE_CYCLE_TIME, AppPath.AppConfigFilePath);
             AppInformation.MeasureInfo.CycleTime = tempInt;
 
         }
 
         public static void LoadConfigOption()
         {
-            string tempString = string.Empty;
-
-            // The default -1 is DecimalPointType.Auto.
-            AppInformation.DecimalPoint = (DecimalPointType)WinAPI.GetInIIntValue(DF_INI_SESSION_OPTION, DF_INI_KEY_OPTION_DEC_POINT, -1, AppPath.AppConfigFilePath);
+            AppInformation.DecimalPoint = (DecimalPointType)WinAPI.GetInIIntValue(DF_INI_SESSION_OPTION, DF_INI_KEY_OPTION_DEC_POINT, (int)DecimalPointType.Auto, AppPath.AppConfigFilePath);
             AppInformation.WeightUnit = WinAPI.GetInIStrValue(DF_INI_SESSION_OPTION, DF_INI_KEY_OPTION_WEIGHT_UNIT, "g", AppPath.AppConfigFilePath);
         }
 
@@ -216,7 +211,7 @@ namespace AlteVik
 
             // Default of 500 points on the X axis when not set.
             tempInt = WinAPI.GetInIIntValue(DF_INI_SESSION_MEASURE_GRAPH, DF_INI_KEY_GRAPH_X_COUNT, 500, AppPath.AppConfigFilePath);
-            AppInformation.GraphCommonInfo.X_Axis_Count = Convert.ToInt32(tempInt);
+            AppInformation.GraphCommonInfo.X_Axis_Count = tempInt;
 
             tempInt = WinAPI.GetInIIntValue(DF_INI_SESSION_MEASURE_GRAPH, DF_INI_KEY_GRAPH_Y_AUTO, 1, AppPath.AppConfigFilePath);
             AppInformation.GraphCommonInfo.Y_Axis_Auto = Convert.ToBoolean(tempInt);
@@ -232,7 +227,7 @@ namespace AlteVik
         public static void LoadConfigRecentFile()
         {
             string tempString = string.Empty;
-            string strSection;
+            string strKey;
             int i;
 
             List<string> strRecentFolder = new List<string>();
@@ -241,8 +236,8 @@ namespace AlteVik
             for (i = 1; i <= AppInitialize.DF_MAX_RECENT_FOLDER_COUNT; i++)
             {
                 // D2 pads the index, so 1 gives key "DATA_01" and 30 gives "DATA_30".
-                strSection = string.Format(@"DATA_{0}", i.ToString("D2"));
-                tempString = WinAPI.GetInIStrValue(DF_INI_SESSION_RECENT_FOLDER, strSection, "", AppPath.AppRecentFilePath);
+                strKey = string.Format(@"DATA_{0}", i.ToString("D2"));
+                tempString = WinAPI.GetInIStrValue(DF_INI_SESSION_RECENT_FOLDER, strKey, "", AppPath.AppRecentFilePath);
 
                 // Reading stops at the first empty key, so entries after a gap are never loaded.
                 if (string.IsNullOrEmpty(tempString))
@@ -257,10 +252,10 @@ namespace AlteVik
 
             for (i = 1; i <= AppInitialize.DF_MAX_RECENT_FILE_COUNT; i++)
             {
-                strSection = string.Format(@"DATA_{0}", i.ToString("D2"));
+                strKey = string.Format(@"DATA_{0}", i.ToString("D2"));
                 // If recent.ini is missing every read returns empty, and both lists end up empty
                 // arrays.
-                tempString = WinAPI.GetInIStrValue(DF_INI_SESSION_RECENT_FILE, strSection, "", AppPath.AppRecentFilePath);
+                tempString = WinAPI.GetInIStrValue(DF_INI_SESSION_RECENT_FILE, strKey, "", AppPath.AppRecentFilePath);
 
                 if (string.IsNullOrEmpty(tempString))
                 {

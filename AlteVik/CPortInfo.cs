@@ -24,7 +24,7 @@ namespace AlteVik
         public System.IO.Ports.StopBits StopBits = System.IO.Ports.StopBits.One;
 
         /// <summary>
-        ///         Party
+        ///         Parity
         /// </summary>
         public System.IO.Ports.Parity Parity = System.IO.Ports.Parity.None;
         #endregion
