@@ -83,7 +83,7 @@ namespace MilaVel
         private Image m_imgSetImage;
 
         /// <summary>
-        ///     Sets the boolean tag for this control.
+        ///     Enables or disables the button.
         /// </summary>
         public bool Enabled
         {
@@ -123,15 +123,15 @@ namespace MilaVel
         {
             set
             {
-                this.m_isPadding = value;
+                this.m_padding = value;
             }
 
             get
             {
-                return m_isPadding;
+                return m_padding;
             }
         }
-        private Padding m_isPadding;
+        private Padding m_padding;
 
         /// <summary>
         ///     Sets the text used in graphics.
@@ -348,11 +348,11 @@ namespace MilaVel
 
                 // The text is centred in this rectangle, which is moved right and down by the left
                 // and top padding.
-                Rectangle textRect = new Rectangle(m_isPadding.Left, m_isPadding.Top, Width - m_isPadding.Left, Height);
+                Rectangle textRect = new Rectangle(m_padding.Left, m_padding.Top, Width - m_padding.Left, Height);
 
                 if (m_blPush)
                 {
-                    textRect = new Rectangle(m_isPadding.Left + 1, m_isPadding.Top + 1, Width - m_isPadding.Left, Height);
+                    textRect = new Rectangle(m_padding.Left + 1, m_padding.Top + 1, Width - m_padding.Left, Height);
                     m_blPush = false;
                 }
 
